@@ -1125,8 +1125,6 @@ namespace Mahjong_Tournament_Organizer
                         compList[i] = swapped;
                         noswap = false;
                     }
-                    if (noswap)
-                        break;
                 }
             }
         }

@@ -229,6 +229,7 @@ namespace Mahjong_Tournament_Organizer
 			if (lfdCompetitors.ShowDialog() == DialogResult.OK)
 			{
 				CompetitorsSelectionLabel.Text = lfdCompetitors.FileName;
+				Globals.CompetitorsFile = lfdCompetitors.FileName;
 				if (lfdCompetitors.FileName == "")
 				{
 					if (Globals.CheckNumericString(SessionsNumber.Text))
