@@ -804,6 +804,7 @@ namespace Mahjong_Tournament_Organizer
                     }
 
                 }
+                reader.Close();
 
                 int TableNr = CompCount / 2 / 4;
                 if (CompCount % 8 != 0)
