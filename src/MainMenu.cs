@@ -175,9 +175,8 @@ namespace Mahjong_Tournament_Organizer
 
         private void CompetitorsMenu_Click(object sender, System.EventArgs e)
         {
-            Thread CompetitorsFormThread = new Thread(new ThreadStart(StartCompetitorsForm));
-            CompetitorsFormThread.SetApartmentState(ApartmentState.STA);
-            CompetitorsFormThread.Start();
+            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
+            StartCompetitorsForm();
         }
 
         private void StartCompetitorsForm()
@@ -195,9 +194,8 @@ namespace Mahjong_Tournament_Organizer
 
         private void TablePairingsMenu_Click(object sender, System.EventArgs e)
         {
-            Thread PairingsFormThread = new Thread(new ThreadStart(StartTablePairingsForm));
-            PairingsFormThread.SetApartmentState(ApartmentState.STA);
-            PairingsFormThread.Start();
+            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
+            StartTablePairingsForm();
         }
 
         private void StartTablePairingsForm()
@@ -210,9 +208,8 @@ namespace Mahjong_Tournament_Organizer
 
         private void ScoresMenu_Click(object sender, System.EventArgs e)
         {
-            Thread ScoresFormThread = new Thread(new ThreadStart(StartScoresForm));
-            ScoresFormThread.SetApartmentState(ApartmentState.STA);
-            ScoresFormThread.Start();
+            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
+            StartScoresForm();
 
         }
 
@@ -226,9 +223,8 @@ namespace Mahjong_Tournament_Organizer
 
         private void AboutMenu_Click(object sender, System.EventArgs e)
         {
-            Thread AboutFormThread = new Thread(new ThreadStart(StartAboutForm));
-            AboutFormThread.SetApartmentState(ApartmentState.STA);
-            AboutFormThread.Start();
+            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
+            StartAboutForm();
         }
 
         private void StartAboutForm()
