@@ -107,7 +107,7 @@ namespace Mahjong_Tournament_Organizer
             // 
             this.rbSecond.Location = new System.Drawing.Point(108, 16);
             this.rbSecond.Name = "rbSecond";
-            this.rbSecond.Size = new System.Drawing.Size(102, 13);
+            this.rbSecond.Size = new System.Drawing.Size(102, 16);
             this.rbSecond.TabIndex = 1;
             this.rbSecond.TabStop = true;
             this.rbSecond.UseVisualStyleBackColor = true;
