@@ -552,6 +552,23 @@ namespace Mahjong_Tournament_Organizer
             using (PrintPreviewDialog Preview = new PrintPreviewDialog())
             {
                 Preview.Document = Sheet;
+                // Mono's preview has a ToolBar whose print button (tag 0) only writes a line to
+                // the console and which leaves its preview controller on the document, so the
+                // sheet is printed here; .NET's preview has no ToolBar.
+                foreach (Control Bar in Preview.Controls)
+                {
+                    if (Bar is ToolBar)
+                    {
+                        ((ToolBar)Bar).ButtonClick += delegate(object sender, ToolBarButtonClickEventArgs e)
+                        {
+                            if (0.Equals(e.Button.Tag))
+                            {
+                                Sheet.PrintController = new StandardPrintController();
+                                Sheet.Print();
+                            }
+                        };
+                    }
+                }
                 Preview.ShowDialog();
             }
         }
