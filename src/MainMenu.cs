@@ -175,64 +175,54 @@ namespace Mahjong_Tournament_Organizer
 
         private void CompetitorsMenu_Click(object sender, System.EventArgs e)
         {
-            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
             StartCompetitorsForm();
         }
 
+        // The forms open modeless on this thread, side by side with the main menu and with each
+        // other: under Mono a form on a second UI thread hangs when its grid scrolls.
         private void StartCompetitorsForm()
         {
-            using (CompetitorsForm CForm = new CompetitorsForm())
+            CompetitorsForm CForm = new CompetitorsForm();
+            if (Globals.dsCompetitors != null)
             {
-                if (Globals.dsCompetitors != null)
-                {
-                    CForm.dsCompetitors = Globals.dsCompetitors;
-                    CForm.dgCompetitors.SetDataBinding(CForm.dsCompetitors, "Competitor");
-                }
-                CForm.ShowDialog();
+                CForm.dsCompetitors = Globals.dsCompetitors;
+                CForm.dgCompetitors.SetDataBinding(CForm.dsCompetitors, "Competitor");
             }
+            CForm.Show();
         }
 
         private void TablePairingsMenu_Click(object sender, System.EventArgs e)
         {
-            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
             StartTablePairingsForm();
         }
 
         private void StartTablePairingsForm()
         {
-            using (TablePairings TPForm = new TablePairings())
-            {
-                TPForm.ShowDialog();
-            }
+            TablePairings TPForm = new TablePairings();
+            TPForm.Show();
         }
 
         private void ScoresMenu_Click(object sender, System.EventArgs e)
         {
-            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
             StartScoresForm();
 
         }
 
         private void StartScoresForm()
         {
-            using (ScoresForm SForm = new ScoresForm())
-            {
-                SForm.ShowDialog();
-            }
+            ScoresForm SForm = new ScoresForm();
+            SForm.Show();
         }
 
         private void AboutMenu_Click(object sender, System.EventArgs e)
         {
-            // On this thread: under Mono a form on a second UI thread hangs when its grid scrolls.
             StartAboutForm();
         }
 
         private void StartAboutForm()
         {
-            using (About AForm = new About())
-            {
-                AForm.ShowDialog();
-            }
+            About AForm = new About();
+            AForm.Show();
         }
 
         private void mnuExit_Click(object sender, System.EventArgs e)
