@@ -40,7 +40,7 @@ namespace Mahjong_Tournament_Organizer
 		public static bool operator <(CompetitorClass cc1, CompetitorClass cc2)
 		{
 			if (cc1._Disqualified)
-				return true;
+				return !cc2._Disqualified;
 			else if (cc2._Disqualified)
 				return false;
 			else if (cc1._Total_TablePoints < cc2._Total_TablePoints)

@@ -3,6 +3,7 @@
  * presses Escape and confirms.
  */
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using SriClocks;
 
@@ -25,6 +26,7 @@ namespace Mahjong_Tournament_Organizer
 
             digitalClockCtrl1.CountDownTime = 1000 * (totalMinuttes * 60);  //  countdown time in milliseconds
             digitalClockCtrl1.SetClockType = ClockType.COUNTDOWN;   //  set the countdown type
+            digitalClockCtrl1.ForeColor = dcColor == DigitalColor.BLUE ? Color.DodgerBlue : dcColor == DigitalColor.GREEN ? Color.Lime : Color.Red;
         }
 
         private void digitalClockCtrl1_KeyDown(object sender, KeyEventArgs e)

@@ -58,6 +58,8 @@ namespace Mahjong_Tournament_Organizer
 				{
 					components.Dispose();
 				}
+				foreach (IDisposable Drawing in new IDisposable[] { sdfmicro, sdfmicrobold, sdfsmall, sdfsmallbold, sdfmedium, sdfmediumbold, sdfbig, sdfbigbold, sdfhuge, sdfhugebold, SF, SFL })
+					Drawing.Dispose();
 			}
 			base.Dispose( disposing );
 		}
