@@ -25,6 +25,12 @@ namespace Mahjong_Tournament_Organizer
             else if (rbClockColorGreen.Checked == true) { dcColor = DigitalColor.GREEN; }
             else if (rbClockColorRed.Checked == true) { dcColor = DigitalColor.RED; }
             
+            if (!Globals.CheckNumericString(txtHours.Text) || !Globals.CheckNumericString(txtMinuttes.Text))
+            {
+                MessageBox.Show("Please enter the hours and minutes as whole numbers");
+                return;
+            }
+
             // The clock is shown modeless and outlives this dialog; the text boxes allow one hour
             // digit and two minute digits, so 9:99, or 639 minutes, is the most.
             CountDownClock cdClock = new CountDownClock(Int32.Parse(txtHours.Text), Int32.Parse(txtMinuttes.Text), dcColor);

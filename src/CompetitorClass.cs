@@ -63,6 +63,8 @@ namespace Mahjong_Tournament_Organizer
 		}
 		public static bool operator ==(CompetitorClass cc1, CompetitorClass cc2)
 		{
+			if (ReferenceEquals(cc1, null) || ReferenceEquals(cc2, null))
+				return ReferenceEquals(cc1, cc2);
 			return (cc1.FullName == cc2.FullName && cc1.Team == cc2.Team && cc1.Number == cc2.Number);
 		}
 		public static bool operator !=(CompetitorClass cc1, CompetitorClass cc2)

@@ -3,8 +3,8 @@
  * Competitor, with menu commands to start, load, save and save-as XML files. The current file path
  * and the data set are shared with the rest of the program through Globals.CompetitorsFile and
  * Globals.dsCompetitors. The handlers update both after every change of file and again when the
- * form closes. On load the form re-reads that file if one is known, so the grid shows what is on
- * disk rather than an earlier in-memory copy.
+ * form closes. On load the form re-reads that file if it is known and on disk, so the grid shows
+ * what is on disk rather than an earlier in-memory copy.
  */
 using System;
 using System.Drawing;
@@ -329,8 +329,9 @@ namespace Mahjong_Tournament_Organizer
         private void CompetitorsForm_Load(object sender, System.EventArgs e)
         {
             // With both a data set and a path in Globals, the rows are read back from that file.
-            // With a data set but no path, the form's field is pointed at the shared set instead.
-            if (Globals.dsCompetitors != null && (Globals.CompetitorsFile != "" && Globals.CompetitorsFile != null))
+            // With a data set but no path, or a path that New chose and nothing has written yet,
+            // the form's field is pointed at the shared set instead.
+            if (Globals.dsCompetitors != null && (Globals.CompetitorsFile != "" && Globals.CompetitorsFile != null) && System.IO.File.Exists(Globals.CompetitorsFile))
             {
                 dsCompetitors.Clear();
                 dsCompetitors.Clear();
@@ -352,14 +353,14 @@ namespace Mahjong_Tournament_Organizer
 
         /// <summary>
         /// Runs on every close, however it is triggered, so the caller always gets DialogResult.OK.
-        /// Whenever the open dialog holds a file name, that name is written back as the current
-        /// file before the data set is shared.
+        /// When no current file is known and the open dialog holds a file name, that name is
+        /// written back as the current file before the data set is shared.
         /// </summary>
         private void ClosingForm()
         {
             this.DialogResult = DialogResult.OK;
 
-            if (ofdCompetitors.FileName != "" && ofdCompetitors.FileName != null)
+            if (ofdCompetitors.FileName != "" && ofdCompetitors.FileName != null && (Globals.CompetitorsFile == "" || Globals.CompetitorsFile == null))
             {
                 Globals.CompetitorsFile = ofdCompetitors.FileName;
             }

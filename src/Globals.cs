@@ -859,6 +859,10 @@ namespace Mahjong_Tournament_Organizer
                     }
                 }
 
+                // A table with empty seats has fewer than four scores to place, so it gives no table points.
+                if (ScoreList.Count < 4)
+                    return double.NegativeInfinity;
+
                 ScoreList.Sort();
 
                 if (int.TryParse(ScoreString, out score))

@@ -266,7 +266,9 @@ namespace Mahjong_Tournament_Organizer
         {
             using (Settings SettingsForm = new Settings())
             {
-                if (SettingsForm.ShowDialog() == DialogResult.OK)
+                // Settings has already reported a file that it could not read.
+                if (SettingsForm.ShowDialog() == DialogResult.OK && Globals.dsCompetitors != null && Globals.dsCompetitors.Tables.Contains("Competitor")
+                    && Globals.dsTablePairings != null && Globals.dsTablePairings.Tables.Contains("TablePairing"))
                 {
                     Globals.dsScores = BuildScores(Globals.dsCompetitors, Globals.dsTablePairings, Globals.Sessions);
                     CalculateTotals();

@@ -48,12 +48,14 @@ namespace Mahjong_Tournament_Organizer
         }
 
         /// <summary>
-        /// Compares the three numbers field by field. Equals and GetHashCode keep the inherited
-        /// reference behaviour, so == and Equals can disagree for two separate instances holding
-        /// the same values.
+        /// Compares the three numbers field by field; null equals only null. Equals and GetHashCode
+        /// keep the inherited reference behaviour, so == and Equals can disagree for two separate
+        /// instances holding the same values.
         /// </summary>
         public static bool operator ==(SessionAndTable sat1, SessionAndTable sat2)
         {
+            if (ReferenceEquals(sat1, null) || ReferenceEquals(sat2, null))
+                return ReferenceEquals(sat1, sat2);
             return (sat1.Session == sat2.Session && sat1.Table == sat2.Table && sat1.Seat == sat2.Seat);
         }
 

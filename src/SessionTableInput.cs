@@ -197,7 +197,7 @@ namespace Mahjong_Tournament_Organizer
             }
             cbSession.SelectedIndex = 0;
             cbTable.Items.Clear();
-            for (int i = 1; i <= Globals.dsScores.Tables[0].Rows.Count / 4; i++)
+            for (int i = 1; i <= (Globals.dsScores.Tables[0].Rows.Count + 3) / 4; i++)
             {
                 cbTable.Items.Add(i.ToString());
             }
@@ -651,6 +651,10 @@ namespace Mahjong_Tournament_Organizer
         private m_Competitor GetCompetitor(string Wind)
         {
             m_Competitor rVal = new m_Competitor();
+            // An empty seat has no row: its names and score stay empty and it has no wind.
+            rVal.FirstName = "";
+            rVal.LastName = "";
+            rVal.Score = "";
             int WindColumn = SessionStartColumn + (int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3;
             int TableColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3) + 1;
             int ScoreColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3) + 2;

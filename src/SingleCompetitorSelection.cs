@@ -141,6 +141,12 @@ namespace Mahjong_Tournament_Organizer
 
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
+			// An empty list, or typed text that is no name in it, selects nobody.
+			if (ddlCompetitorNames.SelectedIndex == -1)
+			{
+				Close();
+				return;
+			}
 			for (int Index = 0 ; Index < Globals.dsScores.Tables[0].Rows.Count; Index++)
 			{
 				// Matches on the full "FirstName LastName" text, so two competitors with the same

@@ -22,7 +22,7 @@ namespace Mahjong_Tournament_Organizer
         private ComboBox ddlTableNumber;
         private Button btnOk;
         /// <summary>
-        /// Number of whole tables found in the score rows, set in PrepareTableNames.
+        /// Number of tables found in the score rows, set in PrepareTableNames.
         /// </summary>
         private int TableNumber;
 
@@ -95,10 +95,10 @@ namespace Mahjong_Tournament_Organizer
         private void PrepareTableNames()
         {
             ddlTableNumber.Items.Clear();
-            // Four rows make one table, and integer division drops any remainder: 14 rows give 3
-            // tables, listed as "1" to "3".
-            TableNumber = Globals.dsScores.Tables[0].Rows.Count / 4;
-            for (int i = 0; i < (Globals.dsScores.Tables[0].Rows.Count / 4); i++)
+            // Four rows make one table, and a remainder sits at one more table with empty seats:
+            // 14 rows give 4 tables, listed as "1" to "4".
+            TableNumber = (Globals.dsScores.Tables[0].Rows.Count + 3) / 4;
+            for (int i = 0; i < ((Globals.dsScores.Tables[0].Rows.Count + 3) / 4); i++)
             {
                 ddlTableNumber.Items.Add((i + 1).ToString());
             }
@@ -107,6 +107,12 @@ namespace Mahjong_Tournament_Organizer
 
         private void btnOk_Click(object sender, System.EventArgs e)
         {
+            // An empty list, or typed text that is no table, selects nothing to print.
+            if (ddlTableNumber.SelectedIndex == -1)
+            {
+                this.Close();
+                return;
+            }
             // The item text is parsed back to an int, so the stored value is the one-based number
             // shown, not the zero-based list index.
             Globals.SingleTableSelect = int.Parse(ddlTableNumber.Items[ddlTableNumber.SelectedIndex].ToString());

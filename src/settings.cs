@@ -97,9 +97,10 @@ namespace Mahjong_Tournament_Organizer
 			
 			UpdateSelectedIndexForDdlSessions(Globals.Sessions.ToString());
 
-			chkTablePoints.Checked	= true;
+			chkTablePoints.Checked	= Globals.UseTablePoints;
 			Globals.UseTablePoints	= chkTablePoints.Checked;
 			SetchkTablePoints(chkTablePoints.Checked);
+			cbShowWinds.Checked		= Globals.ShowWinds;
 
 			SetVisibleForSessionExtraText();
 
@@ -887,10 +888,10 @@ namespace Mahjong_Tournament_Organizer
 			try
 			{
 				Globals.ScoringSessions		= Int32.Parse(ddlSessions.Items[ddlSessions.SelectedIndex].ToString());
-				Globals.PointsFirst			= Int32.Parse(txtFirst.Text);
-				Globals.PointsSecond		= Int32.Parse(txtSecond.Text);
-				Globals.PointsThird			= Int32.Parse(txtThird.Text);
-				Globals.PointsLast			= Int32.Parse(txtLast.Text);
+				Globals.PointsFirst			= Double.Parse(txtFirst.Text);
+				Globals.PointsSecond		= Double.Parse(txtSecond.Text);
+				Globals.PointsThird			= Double.Parse(txtThird.Text);
+				Globals.PointsLast			= Double.Parse(txtLast.Text);
 
 				Globals.ShowWinds			= cbShowWinds.Checked;
 				Globals.UseTablePoints		= chkTablePoints.Checked;
@@ -920,7 +921,7 @@ namespace Mahjong_Tournament_Organizer
 				Globals.Session9ExtraText	= txtSession9Extra.Text;
 				Globals.Session10ExtraText	= txtSession10Extra.Text;
 			}
-			catch (InvalidCastException ex)
+			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
 			}

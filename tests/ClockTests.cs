@@ -34,5 +34,20 @@ namespace Mahjong_Tournament_Organizer.Tests
                 Clock.Close();
             }
         }
+
+        [Test]
+        public void StartCountdownWithoutANumberAsksAgainAndOpensNoClock()
+        {
+            using (ClockSettings Settings = new ClockSettings())
+            {
+                Settings.Show();
+                ((TextBox)TestData.Field(Settings, "txtHours")).Text = "";
+                ((TextBox)TestData.Field(Settings, "txtMinuttes")).Text = "x";
+                Assert.AreEqual(1, TestData.MessageBoxes(((Button)TestData.Field(Settings, "btnStartCountdown")).PerformClick));
+                foreach (Form Open in Application.OpenForms)
+                    Assert.IsNotInstanceOf(typeof(CountDownClock), Open);
+                Assert.IsFalse(Settings.IsDisposed);
+            }
+        }
     }
 }

@@ -42,5 +42,34 @@ namespace Mahjong_Tournament_Organizer.Tests
                 Form.Close();
             }
         }
+
+        [Test]
+        public void ClosingKeepsTheFileChosenAfterTheLoadedOne()
+        {
+            using (CompetitorsForm Form = new CompetitorsForm())
+            {
+                Form.Show();
+                // Loaded from one file, then saved as another.
+                ((OpenFileDialog)TestData.Field(Form, "ofdCompetitors")).FileName = TestData.TempFile("loaded.xml");
+                Globals.CompetitorsFile = TestData.TempFile("saved-as.xml");
+                TestData.Click(Form, "mnuExit_Click");
+            }
+            Assert.AreEqual(TestData.TempFile("saved-as.xml"), Globals.CompetitorsFile);
+        }
+
+        [Test]
+        public void NewFileNotYetSavedOpensAgainWithItsRows()
+        {
+            Globals.dsCompetitors = TestData.Competitors("Red", "Blue");
+            Globals.CompetitorsFile = TestData.TempFile("never-saved.xml");
+            File.Delete(Globals.CompetitorsFile);
+            using (MainMenu Menu = new MainMenu())
+            {
+                TestData.Click(Menu, "CompetitorsMenu_Click");
+                CompetitorsForm Form = (CompetitorsForm)Application.OpenForms["CompetitorsForm"];
+                Assert.AreEqual(2, Form.dsCompetitors.Tables["Competitor"].Rows.Count);
+                Form.Close();
+            }
+        }
     }
 }

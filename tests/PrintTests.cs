@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing.Printing;
+using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace Mahjong_Tournament_Organizer.Tests
@@ -69,6 +71,40 @@ namespace Mahjong_Tournament_Organizer.Tests
                 Lines.Add("Line " + i);
             Assert.AreEqual(2, Pages(Lines));
             Assert.AreEqual(1, Pages(ScoresForm.SessionSheet(1, 0)));
+        }
+
+        [Test]
+        public void TableSelectionListsATableWithEmptySeats()
+        {
+            TestData.Scores(new string[] { "Red", "Red", "Red", "Red", "Blue", "Blue" }, new int[, ,] { { { 1, 2, 3, 4 }, { 5, 6, 0, 0 } } });
+            using (SingleTableSelection Form = new SingleTableSelection())
+            {
+                ComboBox Tables = (ComboBox)TestData.Field(Form, "ddlTableNumber");
+                Assert.AreEqual(2, Tables.Items.Count);
+                Tables.SelectedIndex = 1;
+                TestData.Click(Form, "btnOk_Click");
+            }
+            Assert.AreEqual(2, Globals.SingleTableSelect);
+        }
+
+        [Test]
+        public void SelectionsWithNothingChosenCloseWithoutAChoice()
+        {
+            using (SingleCompetitorSelection Form = new SingleCompetitorSelection())
+            {
+                Form.Show();
+                ComboBox Names = (ComboBox)TestData.Field(Form, "ddlCompetitorNames");
+                Names.SelectedIndex = -1;
+                Names.Text = "Nobody";
+                TestData.Click(Form, "btnOk_Click");
+                Assert.AreNotEqual(DialogResult.OK, Form.DialogResult);
+            }
+            // A scores data set without a table yet.
+            Globals.dsScores = new DataSet();
+            using (SingleCompetitorSelection Form = new SingleCompetitorSelection())
+                TestData.Click(Form, "btnOk_Click");
+            using (SingleTableSelection Form = new SingleTableSelection())
+                TestData.Click(Form, "btnOk_Click");
         }
 
         private static int Pages(List<string> Lines)

@@ -112,6 +112,56 @@ namespace Mahjong_Tournament_Organizer.Tests
             Assert.AreEqual(new object[] { "Red", "Blue" }, Globals.TeamNameList.ToArray());
         }
 
+        [Test]
+        public void ResultsAreEnteredAtATableWithEmptySeats()
+        {
+            TestData.Scores(new string[] { "Red", "Red", "Red", "Red", "Blue", "Blue" }, new int[, ,] { { { 1, 2, 3, 4 }, { 5, 6, 0, 0 } } });
+            using (SessionTableInput Input = new SessionTableInput())
+            {
+                Input.PrepareSessionTableInput();
+                ComboBox Tables = (ComboBox)TestData.Field(Input, "cbTable");
+                Assert.AreEqual(2, Tables.Items.Count);
+                Tables.SelectedIndex = 1;
+                TypeScores(Input, "10", "-10", "0", "0");
+                TestData.Click(Input, "btnUpdate_Click");
+            }
+            Assert.AreEqual(new object[] { "10", "-10" }, new object[] { Row(5)["Session 1"], Row(6)["Session 1"] });
+            ScoresForm.CalculateTotals();
+            Assert.AreEqual(new object[] { 0.0, 10 }, new object[] { Row(5)["Total Table Points"], Row(5)["Total Score"] });
+        }
+
+        [Test]
+        public void SettingsShowTheStoredChoicesAndTakeFractionalPoints()
+        {
+            Globals.UseTablePoints = false;
+            Globals.CompetitorsFile = TestData.TempFile("settings-competitors.xml");
+            TestData.Competitors(TwoTeams).WriteXml(Globals.CompetitorsFile, XmlWriteMode.WriteSchema);
+            Globals.TablePairingsFile = TestData.TempFile("settings-pairings.xml");
+            TablePairings.ScheduleToDataSet(TwoSessions).WriteXml(Globals.TablePairingsFile);
+            using (Settings Form = new Settings())
+            {
+                Assert.IsFalse(((CheckBox)TestData.Field(Form, "chkTablePoints")).Checked);
+                Assert.IsTrue(((CheckBox)TestData.Field(Form, "cbShowWinds")).Checked);
+                Assert.IsFalse(Globals.UseTablePoints);
+
+                ((CheckBox)TestData.Field(Form, "chkTablePoints")).Checked = true;
+                ((ComboBox)TestData.Field(Form, "ddlSessions")).SelectedIndex = 1;
+                ((TextBox)TestData.Field(Form, "txtFirst")).Text = "2.5";
+                Assert.AreEqual(0, TestData.MessageBoxes(delegate { TestData.Click(Form, "btnOk_Click"); }));
+            }
+            Assert.AreEqual(2.5, Globals.PointsFirst);
+            Assert.IsTrue(Globals.ShowWinds);
+            Assert.AreEqual(8, Globals.dsCompetitors.Tables["Competitor"].Rows.Count);
+
+            // A file that is gone is reported, not thrown.
+            System.IO.File.Delete(Globals.CompetitorsFile);
+            using (Settings Form = new Settings())
+            {
+                ((ComboBox)TestData.Field(Form, "ddlSessions")).SelectedIndex = 1;
+                Assert.AreEqual(1, TestData.MessageBoxes(delegate { TestData.Click(Form, "btnOk_Click"); }));
+            }
+        }
+
         private static IEnumerable<DataRow> Rows()
         {
             foreach (DataRow Row in Globals.dsScores.Tables[0].Rows)
@@ -140,6 +190,8 @@ namespace Mahjong_Tournament_Organizer.Tests
             Globals.SortCompetitors(ref Competitors);
             Assert.AreEqual(new string[] { "F0 L", "F3 L", "F2 L", "F1 L" },
                 Competitors.ConvertAll(delegate(CompetitorClass Competitor) { return Competitor.FullName; }).ToArray());
+            Assert.IsFalse(Competitors[0] == null);
+            Assert.IsTrue(null != Competitors[0]);
         }
 
         [Test]

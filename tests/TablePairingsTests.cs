@@ -74,6 +74,9 @@ namespace Mahjong_Tournament_Organizer.Tests
             string[] NoTeams = new List<string>(new string[20]).ConvertAll(delegate(string Team) { return ""; }).ToArray();
             Assert.AreEqual(0, RepeatedTables(TablePairings.DrawSchedule(2, 5, NoTeams, false, true)));
             Assert.AreEqual(8, RepeatedTables(TablePairings.DrawSchedule(2, 5, NoTeams, false, false)));
+            // A seat compares with null without throwing.
+            Assert.IsFalse(new SessionAndTable(1, 1, 0) == null);
+            Assert.IsTrue(new SessionAndTable(1, 1, 0) != null);
         }
 
         /// <summary>How often a competitor sits at a table it has had before.</summary>

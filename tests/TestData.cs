@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Mahjong_Tournament_Organizer;
 
 namespace Mahjong_Tournament_Organizer.Tests
@@ -26,6 +27,7 @@ namespace Mahjong_Tournament_Organizer.Tests
             Globals.Sessions = 0;
             Globals.TournamentName = "Test Open";
             Globals.ShowWinds = true;
+            Globals.UseTablePoints = true;
             Globals.PointsFirst = 4;
             Globals.PointsSecond = 2;
             Globals.PointsThird = 1;
@@ -61,6 +63,29 @@ namespace Mahjong_Tournament_Organizer.Tests
         public static object Field(object Target, string Name)
         {
             return Target.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Target);
+        }
+
+        /// <summary>Runs Action, closing every message box that it shows, and counts them.</summary>
+        public static int MessageBoxes(MethodInvoker Action)
+        {
+            int Count = 0;
+            using (Timer Closer = new Timer())
+            {
+                Closer.Interval = 100;
+                Closer.Tick += delegate
+                {
+                    foreach (Form Open in Application.OpenForms)
+                        if (Open.GetType().Name == "MessageBoxForm")
+                        {
+                            Open.Close();
+                            Count++;
+                            return;
+                        }
+                };
+                Closer.Start();
+                Action();
+            }
+            return Count;
         }
 
         /// <summary>Runs a form's private event handler, as a click does.</summary>
