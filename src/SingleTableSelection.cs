@@ -98,7 +98,7 @@ namespace Mahjong_Tournament_Organizer
             // Four rows make one table, and a remainder sits at one more table with empty seats:
             // 14 rows give 4 tables, listed as "1" to "4".
             TableNumber = (Globals.dsScores.Tables[0].Rows.Count + 3) / 4;
-            for (int i = 0; i < ((Globals.dsScores.Tables[0].Rows.Count + 3) / 4); i++)
+            for (int i = 0; i < TableNumber; i++)
             {
                 ddlTableNumber.Items.Add((i + 1).ToString());
             }
