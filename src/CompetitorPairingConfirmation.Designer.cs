@@ -17,7 +17,7 @@ namespace Mahjong_Tournament_Organizer
         {
             this.lbResults = new System.Windows.Forms.ListBox();
             this.btnClose = new System.Windows.Forms.Button();
-            this.btnExportForm1 = new System.Windows.Forms.Button();
+            this.btnExport = new System.Windows.Forms.Button();
             this.sfdExportFile = new System.Windows.Forms.SaveFileDialog();
             this.SuspendLayout();
             // 
@@ -44,16 +44,16 @@ namespace Mahjong_Tournament_Organizer
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // btnExportForm1
+            // btnExport
             // 
-            this.btnExportForm1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnExportForm1.Location = new System.Drawing.Point(151, 574);
-            this.btnExportForm1.Name = "btnExportForm1";
-            this.btnExportForm1.Size = new System.Drawing.Size(75, 23);
-            this.btnExportForm1.TabIndex = 2;
-            this.btnExportForm1.Text = "Export";
-            this.btnExportForm1.UseVisualStyleBackColor = true;
-            this.btnExportForm1.Click += new System.EventHandler(this.btnExportForm1_Click);
+            this.btnExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExport.Location = new System.Drawing.Point(151, 574);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(75, 23);
+            this.btnExport.TabIndex = 2;
+            this.btnExport.Text = "Export";
+            this.btnExport.UseVisualStyleBackColor = true;
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // sfdExportFile
             // 
@@ -65,7 +65,7 @@ namespace Mahjong_Tournament_Organizer
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(319, 609);
-            this.Controls.Add(this.btnExportForm1);
+            this.Controls.Add(this.btnExport);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lbResults);
             this.Name = "CompetitorPairingConfirmation";
@@ -75,7 +75,7 @@ namespace Mahjong_Tournament_Organizer
 
         private System.Windows.Forms.ListBox lbResults;
         private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Button btnExportForm1;
+        private System.Windows.Forms.Button btnExport;
         private System.Windows.Forms.SaveFileDialog sfdExportFile;
     }
 }

@@ -51,7 +51,7 @@ namespace Mahjong_Tournament_Organizer
         /// Nothing is written if the save dialog is cancelled; CreateText creates the chosen file
         /// or overwrites it.
         /// </summary>
-        private void btnExportForm1_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             StreamWriter SWriter = null;
 

@@ -136,7 +136,7 @@ namespace Mahjong_Tournament_Organizer
             this.MinimizeBox = false;
             this.Name = "TextboxOkCancel";
             this.Text = "TextboxOkCancel";
-            this.Load += new System.EventHandler(this.HideColumns_Load);
+            this.Load += new System.EventHandler(this.TextboxOkCancel_Load);
             this.gbRadioButtons.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -154,7 +154,7 @@ namespace Mahjong_Tournament_Organizer
             get { return this.Name; }
         }
 
-        private void HideColumns_Load(object sender, System.EventArgs e)
+        private void TextboxOkCancel_Load(object sender, System.EventArgs e)
         {
             this.Text = Globals.TextboxOkCancelName;
             this.gbRadioButtons.Visible = Globals.ShowRadiobuttons;
