@@ -1042,9 +1042,9 @@ namespace Mahjong_Tournament_Organizer
             {
                 if (dsScores.Tables[0].Rows[i][3].ToString() == Team)
                 {
-                    if (int.TryParse((string)dsScores.Tables[0].Rows[i][9 + 3 * SessionNo], out TeamTemp))
+                    if (int.TryParse((string)dsScores.Tables[0].Rows[i][SessionStartColumn + SessionColumns * SessionNo], out TeamTemp))
                     {
-                        Score += int.Parse((string)dsScores.Tables[0].Rows[i][9 + 3 * SessionNo]);
+                        Score += int.Parse((string)dsScores.Tables[0].Rows[i][SessionStartColumn + SessionColumns * SessionNo]);
                     }
                     Counter++;
                 }
@@ -1067,7 +1067,7 @@ namespace Mahjong_Tournament_Organizer
             {
                 if (((string)dsScores.Tables[0].Rows[i][3]) == Team)
                 {
-                    double temp = GetTableScoreCompetitor((string)dsScores.Tables[0].Rows[i][9 + 3 * SessionNo - 1], (9 + 3 * SessionNo), (string)dsScores.Tables[0].Rows[i][9 + 3 * SessionNo]);
+                    double temp = GetTableScoreCompetitor((string)dsScores.Tables[0].Rows[i][SessionStartColumn + SessionColumns * SessionNo - 1], (SessionStartColumn + SessionColumns * SessionNo), (string)dsScores.Tables[0].Rows[i][SessionStartColumn + SessionColumns * SessionNo]);
                     if (temp != double.NegativeInfinity)
                     {
                         Score += temp;

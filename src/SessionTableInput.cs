@@ -655,9 +655,9 @@ namespace Mahjong_Tournament_Organizer
             rVal.FirstName = "";
             rVal.LastName = "";
             rVal.Score = "";
-            int WindColumn = SessionStartColumn + (int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3;
-            int TableColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3) + 1;
-            int ScoreColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3) + 2;
+            int WindColumn = SessionStartColumn + (int.Parse(cbSession.SelectedItem.ToString()) - 1) * Globals.SessionColumns;
+            int TableColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * Globals.SessionColumns) + 1;
+            int ScoreColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * Globals.SessionColumns) + 2;
             for (int i = 0; i < Globals.dsScores.Tables[0].Rows.Count; i = i + 1)
             {
                 if (cbTable.SelectedItem.ToString() == Globals.dsScores.Tables[0].Rows[i][TableColumn].ToString() && Wind == Globals.dsScores.Tables[0].Rows[i][WindColumn].ToString())
@@ -675,7 +675,7 @@ namespace Mahjong_Tournament_Organizer
         }
         private void SetCompetitor(m_Competitor Competitor)
         {
-            int ScoreColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * 3) + 2;
+            int ScoreColumn = SessionStartColumn + ((int.Parse(cbSession.SelectedItem.ToString()) - 1) * Globals.SessionColumns) + 2;
             string CurrentEast = cbSubstitutionEast.Checked == true ? "S" : cbDisqualifiedEast.Checked == true ? "D" : "";
             string CurrentSouth = cbSubstitutionSouth.Checked == true ? "S" : cbDisqualifiedSouth.Checked == true ? "D" : "";
             string CurrentWest = cbSubstitutionWest.Checked == true ? "S" : cbDisqualifiedWest.Checked == true ? "D" : "";

@@ -866,7 +866,7 @@ namespace Mahjong_Tournament_Organizer
 
 		private void UpdateSelectedIndexForDdlSessions(string NumberOfSessions)
 		{
-			for(int i=0;i<10;i++)
+			for(int i=0;i<Globals.TotalSessionNumber;i++)
 			{
 				if(ddlSessions.Items[i].ToString() == NumberOfSessions)
 				{
