@@ -269,7 +269,6 @@ namespace Mahjong_Tournament_Organizer
             {
                 Globals.CompetitorsFile = sfdCompetitors.FileName;
                 dsCompetitors.Clear();
-                dsCompetitors.Clear();
                 dtCompetitors.Clear();
                 Globals.dsCompetitors = dsCompetitors;
                 dgCompetitors.Refresh();
@@ -280,7 +279,6 @@ namespace Mahjong_Tournament_Organizer
         {
             if (ofdCompetitors.ShowDialog() == DialogResult.OK)
             {
-                dsCompetitors.Clear();
                 dsCompetitors.Clear();
                 dtCompetitors.Clear();
                 Globals.CompetitorsFile = ofdCompetitors.FileName;
@@ -333,7 +331,6 @@ namespace Mahjong_Tournament_Organizer
             // the form's field is pointed at the shared set instead.
             if (Globals.dsCompetitors != null && (Globals.CompetitorsFile != "" && Globals.CompetitorsFile != null) && System.IO.File.Exists(Globals.CompetitorsFile))
             {
-                dsCompetitors.Clear();
                 dsCompetitors.Clear();
                 dsCompetitors.ReadXml(Globals.CompetitorsFile, XmlReadMode.InferSchema);
                 Globals.dsCompetitors = dsCompetitors;

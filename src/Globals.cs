@@ -564,15 +564,7 @@ namespace Mahjong_Tournament_Organizer
             }
             set
             {
-                if (_dsScores == null)
-                {
-                    _dsScores = new DataSet();
-                    _dsScores = value;
-                }
-                else
-                {
-                    _dsScores = value;
-                }
+                _dsScores = value;
             }
         }
 
@@ -585,15 +577,7 @@ namespace Mahjong_Tournament_Organizer
             }
             set
             {
-                if (_dsTablePairings == null)
-                {
-                    _dsTablePairings = new DataSet();
-                    _dsTablePairings = value;
-                }
-                else
-                {
-                    _dsTablePairings = value;
-                }
+                _dsTablePairings = value;
             }
         }
 
@@ -606,15 +590,7 @@ namespace Mahjong_Tournament_Organizer
             }
             set
             {
-                if (_dsCompetitors == null)
-                {
-                    _dsCompetitors = new DataSet();
-                    _dsCompetitors = value;
-                }
-                else
-                {
-                    _dsCompetitors = value;
-                }
+                _dsCompetitors = value;
             }
         }
 
@@ -850,7 +826,7 @@ namespace Mahjong_Tournament_Organizer
                         }
                         else if (int.TryParse((string)dsScores.Tables[0].Rows[i][Round], out score))
                         {
-                            ScoreList.Add(int.Parse((string)dsScores.Tables[0].Rows[i][Round]));
+                            ScoreList.Add(score);
                         }
                         else
                         {
@@ -867,7 +843,7 @@ namespace Mahjong_Tournament_Organizer
 
                 if (int.TryParse(ScoreString, out score))
                 {
-                    int compscore = int.Parse(ScoreString);
+                    int compscore = score;
 
                     if ((int)ScoreList[3] == compscore && (int)ScoreList[2] != compscore)         //first
                         return PointsFirst;
@@ -1044,7 +1020,7 @@ namespace Mahjong_Tournament_Organizer
                 {
                     if (int.TryParse((string)dsScores.Tables[0].Rows[i][SessionStartColumn + SessionColumns * SessionNo], out TeamTemp))
                     {
-                        Score += int.Parse((string)dsScores.Tables[0].Rows[i][SessionStartColumn + SessionColumns * SessionNo]);
+                        Score += TeamTemp;
                     }
                     Counter++;
                 }
@@ -1116,11 +1092,9 @@ namespace Mahjong_Tournament_Organizer
 
         public static void SortCompetitors(ref List<CompetitorClass> compList)
         {
-            CompetitorClass swapped = new CompetitorClass();
-            bool noswap;
+            CompetitorClass swapped;
             for (int j = 0; j < compList.Count; j++)
             {
-                noswap = true;
                 for (int i = 0; i < compList.Count; i++)
                 {
                     if (j != i && compList[i] < compList[j])
@@ -1128,7 +1102,6 @@ namespace Mahjong_Tournament_Organizer
                         swapped = compList[j];
                         compList[j] = compList[i];
                         compList[i] = swapped;
-                        noswap = false;
                     }
                 }
             }

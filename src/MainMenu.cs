@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Threading;
 
 namespace Mahjong_Tournament_Organizer
 {

@@ -228,8 +228,7 @@ namespace Mahjong_Tournament_Organizer
 			int iRows=_dtScores.Rows.Count;
 			if(iRows>0)
 			{
-				DataRow[] drsToAdd=new DataRow[iRows];
-				drsToAdd=_dtScores.Select("","Total Table Points DESC, Total Score DESC, Sorting ASC");
+				DataRow[] drsToAdd=_dtScores.Select("","Total Table Points DESC, Total Score DESC, Sorting ASC");
 				foreach(DataRow dr in drsToAdd)
 				{
 					dtScores.ImportRow(dr);
