@@ -98,7 +98,6 @@ namespace Mahjong_Tournament_Organizer
 			UpdateSelectedIndexForDdlSessions(Globals.Sessions.ToString());
 
 			chkTablePoints.Checked	= Globals.UseTablePoints;
-			Globals.UseTablePoints	= chkTablePoints.Checked;
 			SetchkTablePoints(chkTablePoints.Checked);
 			cbShowWinds.Checked		= Globals.ShowWinds;
 
